@@ -31,10 +31,9 @@ namespace LargeAddressAware
 		AppMode _Mode;
 
 		/// <summary>
-		/// CodeBase is a file URI, so Substring(6) drops its leading scheme characters to leave a
-		/// plain local directory.
+		/// CodeBase is a file URI naming the program's own folder, so its local path is used.
 		/// </summary>
-		readonly string SETTINGS_PATH = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase).Substring(6) + "\\settings.sav";
+		readonly string SETTINGS_PATH = Path.Combine(Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath), "settings.sav");
 		/// <summary>
 		/// Window size restored when entering a list mode.
 		/// </summary>
@@ -109,6 +108,11 @@ namespace LargeAddressAware
 				catch
 				{
 					File.Delete(SETTINGS_PATH);
+					_Mode = AppMode.Basic;
+					_Size = new Size(600, 300);
+					_Originals.Clear();
+					_DefaultDirectory = "";
+					mmOptionsLoadPreviousFiles.Checked = false;
 				}
 			}
 
@@ -119,6 +123,7 @@ namespace LargeAddressAware
 
 			if (mmOptionsLoadPreviousFiles.Checked)
 			{
+				mmModeBasic.Enabled = false;
 				LoadPreviousFiles();
 			}
 
@@ -163,32 +168,31 @@ namespace LargeAddressAware
 
 			RemoveRetiredThreads();
 
-			// Nothing is written unless at least one original is recorded, so mode, size and
-			// directory are persisted only alongside file history.
-			if (_Originals.Count > 0)
+			// Written at every close, so an emptied history, the mode and the option are kept too.
+			// The list window's size is kept from a list mode.
+			if (_Mode != AppMode.Basic) _Size = this.Size;
+
+			FileStream fs = new FileStream(SETTINGS_PATH, FileMode.Create, FileAccess.Write);
+			BinaryWriter b = new BinaryWriter(fs);
+
+			b.Write((byte)_Mode);
+			b.Write(_Size.Width);
+			b.Write(_Size.Height);
+
+			b.Write(_Originals.Count);
+			foreach (string key in _Originals.Keys)
 			{
-				FileStream fs = new FileStream(SETTINGS_PATH, FileMode.Create, FileAccess.Write);
-				BinaryWriter b = new BinaryWriter(fs);
-
-				b.Write((byte)_Mode);
-				b.Write(_Size.Width);
-				b.Write(_Size.Height);
-
-				b.Write(_Originals.Count);
-				foreach (string key in _Originals.Keys)
-				{
-					b.Write(key);
-					b.Write(_Originals[key]);
-					b.Flush();
-				}
-
-				b.Write(_DefaultDirectory);
-				b.Write(mmOptionsLoadPreviousFiles.Checked);
-
+				b.Write(key);
+				b.Write(_Originals[key]);
 				b.Flush();
-				b.Close();
-				fs.Close();
 			}
+
+			b.Write(_DefaultDirectory);
+			b.Write(mmOptionsLoadPreviousFiles.Checked);
+
+			b.Flush();
+			b.Close();
+			fs.Close();
 		}
 
 		private void SortColumn(object sender, ColumnClickEventArgs e)
