@@ -120,6 +120,7 @@ namespace LargeAddressAware
 			{
 				if (File.Exists(arg)) AddFile(arg);
 			}
+			foreach (Thread t in _Threads) t.Join();
 
 			if (mmOptionsLoadPreviousFiles.Checked)
 			{
@@ -155,7 +156,7 @@ namespace LargeAddressAware
 					break;
 			}
 
-			// Workers started for command-line files may finish before this handler is attached.
+			// Workers started for history files may finish before this handler is attached.
 			// The RefreshFiles call below picks those files up.
 			this.ThreadAddFileCompleted += new ThreadAddFileCompleteHandler(ThreadAddFileComplete);
 
@@ -285,39 +286,42 @@ namespace LargeAddressAware
 		private void RefreshFiles()
 		{
 			lvFiles.Items.Clear();
-			for (int i = 0; i < _Files.Count; i++)
+			// Workers may be adding files, so the list is read once under their lock.
+			LaaFile[] files;
+			lock (_Files) files = _Files.ToArray();
+			for (int i = 0; i < files.Length; i++)
 			{
 				int pathI;
 				try
 				{
-					pathI = lvFiles.Items.IndexOfKey(_Files[i].Path);
+					pathI = lvFiles.Items.IndexOfKey(files[i].Path);
 				}
 				catch
 				{
 					pathI = -1;
 				}
 
-				bool original = _Files[i].LargeAddressAware;
+				bool original = files[i].LargeAddressAware;
 
 				// The first time a path is seen, its current flag becomes its recorded original.
 				// Later refreshes keep the stored value, so the original survives edits and
 				// restarts.
 				try
 				{
-					original = _Originals[_Files[i].Path];
+					original = _Originals[files[i].Path];
 				}
 				catch
 				{
-					_Originals.Add(_Files[i].Path, original);
+					_Originals.Add(files[i].Path, original);
 				}
 
 				if (pathI == -1)
 				{
-					lvFiles.Items.Add(new ListViewItem(new string[] { _Files[i].Path, _Files[i].LargeAddressAware.ToString(), original.ToString() }));
+					lvFiles.Items.Add(new ListViewItem(new string[] { files[i].Path, files[i].LargeAddressAware.ToString(), original.ToString() }));
 				}
 				else
 				{
-					lvFiles.Items[pathI].SubItems[1].Text = _Files[i].LargeAddressAware.ToString();
+					lvFiles.Items[pathI].SubItems[1].Text = files[i].LargeAddressAware.ToString();
 					lvFiles.Items[pathI].SubItems[2].Text = original.ToString();
 				}
 			}
@@ -328,12 +332,15 @@ namespace LargeAddressAware
 		int IndexOfFile(string path)
 		{
 			int fileI = -1;
-			for (int i = 0; i < _Files.Count; i++)
+			lock (_Files)
 			{
-				if (_Files[i].Path == path)
+				for (int i = 0; i < _Files.Count; i++)
 				{
-					fileI = i;
-					break;
+					if (_Files[i].Path == path)
+					{
+						fileI = i;
+						break;
+					}
 				}
 			}
 
@@ -364,13 +371,15 @@ namespace LargeAddressAware
 		void ThreadAddFile(object path)
 		{
 			LaaFile lFile = new LaaFile((string)path);
-			// Checked again here because two workers started for the same path can both pass the
-			// check in AddFile.
-			if (IndexOfFile(lFile.Path) == -1)
+			// Checked again here, in one step with the add, because two workers started for the
+			// same path can both pass the check in AddFile.
+			lock (_Files)
 			{
+				if (IndexOfFile(lFile.Path) != -1) return;
 				_Files.Add(lFile);
-				if (ThreadAddFileCompleted != null) ThreadAddFileCompleted();
 			}
+			// Raised outside the lock, since the handler Invokes onto the UI thread.
+			if (ThreadAddFileCompleted != null) ThreadAddFileCompleted();
 		}
 
 		void AddFile(string path)
