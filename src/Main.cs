@@ -120,6 +120,7 @@ namespace LargeAddressAware
 			{
 				if (File.Exists(arg)) AddFile(arg);
 			}
+			// The mode below counts the command-line files, so their workers are waited for.
 			foreach (Thread t in _Threads) t.Join();
 
 			if (mmOptionsLoadPreviousFiles.Checked)
