@@ -71,13 +71,14 @@ namespace LargeAddressAware
 			
 			if (File.Exists(SETTINGS_PATH))
 			{
+				FileStream fs = null;
 				try
 				{
 					// Layout: mode byte, width and height as Int32, an Int32 count, then that many
 					// path/bool pairs, then optionally the default directory string and the
 					// load-previous flag. Files ending before the optional tail still load. Any
-					// read failure deletes the file, so the defaults stay in place.
-					FileStream fs = new FileStream(SETTINGS_PATH, FileMode.Open, FileAccess.Read);
+					// read failure closes and deletes the file, so the defaults stay in place.
+					fs = new FileStream(SETTINGS_PATH, FileMode.Open, FileAccess.Read);
 					BinaryReader b = new BinaryReader(fs);
 					
 					_Mode = (AppMode)b.ReadByte();
@@ -107,6 +108,7 @@ namespace LargeAddressAware
 				}
 				catch
 				{
+					if (fs != null) fs.Close();
 					File.Delete(SETTINGS_PATH);
 					_Mode = AppMode.Basic;
 					_Size = new Size(600, 300);
@@ -120,14 +122,15 @@ namespace LargeAddressAware
 			{
 				if (File.Exists(arg)) AddFile(arg);
 			}
-			// The mode below counts the command-line files, so their workers are waited for.
-			foreach (Thread t in _Threads) t.Join();
 
 			if (mmOptionsLoadPreviousFiles.Checked)
 			{
 				mmModeBasic.Enabled = false;
 				LoadPreviousFiles();
 			}
+			// The mode below counts the files, and a worker finishing before the form's handle
+			// exists would refresh the list from its own thread, so every worker is waited for.
+			foreach (Thread t in _Threads) t.Join();
 
 			switch (_Mode)
 			{
@@ -157,8 +160,8 @@ namespace LargeAddressAware
 					break;
 			}
 
-			// Workers started for history files may finish before this handler is attached.
-			// The RefreshFiles call below picks those files up.
+			// The workers above finished before this handler is attached. The RefreshFiles call
+			// below picks their files up.
 			this.ThreadAddFileCompleted += new ThreadAddFileCompleteHandler(ThreadAddFileComplete);
 
 			RefreshFiles();
@@ -661,7 +664,7 @@ namespace LargeAddressAware
 		{
 			// History in _Originals is kept. The "From List and History" items also remove entries
 			// from it.
-			_Files.Clear();
+			lock (_Files) _Files.Clear();
 			RefreshFiles();
 		}
 
@@ -672,7 +675,7 @@ namespace LargeAddressAware
 				if (lvFiles.Items[i].Checked == true)
 				{
 					int fi = IndexOfFile(lvFiles.Items[i].Text);
-					_Files.RemoveAt(fi);
+					lock (_Files) _Files.RemoveAt(fi);
 				}
 			}
 			RefreshFiles();
@@ -686,7 +689,7 @@ namespace LargeAddressAware
 				{
 					int fi = IndexOfFile(lvFiles.Items[i].Text);
 					_Originals.Remove(_Files[fi].Path);
-					_Files.RemoveAt(fi);
+					lock (_Files) _Files.RemoveAt(fi);
 				}
 			}
 			RefreshFiles();
@@ -698,7 +701,7 @@ namespace LargeAddressAware
 			{
 				int fi = IndexOfFile(lvFiles.Items[i].Text);
 				_Originals.Remove(_Files[fi].Path);
-				_Files.RemoveAt(fi);
+				lock (_Files) _Files.RemoveAt(fi);
 			}
 			RefreshFiles();
 		}
@@ -726,7 +729,7 @@ namespace LargeAddressAware
 		{
 			if (File.Exists(txtPath.Text))
 			{
-				_Files.Clear();
+				lock (_Files) _Files.Clear();
 				// The add runs on a worker thread. The loop below blocks until the file lands in
 				// _Files, because the next lines read _Files[0].
 				AddFile(txtPath.Text);
@@ -752,7 +755,7 @@ namespace LargeAddressAware
 				// Clearing the path fires TextChanged with a nonexistent file, which disables the
 				// checkbox and Save.
 				txtPath.Text = "";
-				_Files.Clear();
+				lock (_Files) _Files.Clear();
 			}
 		}
 

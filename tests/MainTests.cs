@@ -4,6 +4,8 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -103,6 +105,22 @@ namespace LargeAddressAware.Tests
 			}
 			Assert.Equal(rows, lv.Items.Count);
 			return lv;
+		}
+
+		[DllImport("libc")]
+		static extern int readlink(string path, byte[] buffer, int size);
+
+		/// <summary>
+		/// Paths of the files this process holds open, read from /proc.
+		/// </summary>
+		static IEnumerable<string> OpenFiles()
+		{
+			byte[] buffer = new byte[4096];
+			foreach (string fd in Directory.GetFiles("/proc/self/fd"))
+			{
+				int length = readlink(fd, buffer, buffer.Length);
+				if (length > 0) yield return Encoding.UTF8.GetString(buffer, 0, length);
+			}
 		}
 
 		static ListViewItem Row(ListView lv, string path)
@@ -380,6 +398,8 @@ namespace LargeAddressAware.Tests
 
 			Main form = Open();
 			Assert.False(File.Exists(_SettingsPath));
+			// Windows deletes no file that is still open, so the read closes it first.
+			Assert.DoesNotContain(OpenFiles(), f => f.StartsWith(_SettingsPath));
 			Assert.True(Find<TableLayoutPanel>(form, "tlpMain").Visible);
 			Assert.Empty((Dictionary<string, bool>)Field(form, "_Originals"));
 			Assert.Equal(new Size(600, 300), (Size)Field(form, "_Size"));
