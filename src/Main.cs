@@ -86,11 +86,9 @@ namespace LargeAddressAware
 					_Size.Height = b.ReadInt32();
 					
 					int count = b.ReadInt32();
-					string str;
 					for (int i = 0; i < count; i++)
 					{
-						str = b.ReadString();
-						_Originals.Add(str, b.ReadBoolean());
+						_Originals.Add(b.ReadString(), b.ReadBoolean());
 					}
 					
 					if (fs.Position != fs.Length)
